@@ -74,8 +74,8 @@ namespace PaymentsSystem.Utils.Extensions
                 Year = (Year/100)*100;
                 Year = This.Year- Year;
             }
-            var IntDate = (Int32)((Year * 10000) + (This.Month * 100) + This.Day);
-            var IntTime = (Int32)((This.Hour*10000) + (This.Minute*100) + This.Second);
+            var IntDate = (Year * 10000) + (This.Month * 100) + This.Day;
+            var IntTime = (This.Hour*10000) + (This.Minute*100) + This.Second;
             Ret = (UInt64)IntDate;
             // The date is widened to UInt64 before shifting by six digits, because the
             // fourteen-digit result overflows Int32.

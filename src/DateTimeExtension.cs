@@ -24,9 +24,9 @@ namespace PaymentsSystem.Utils.Extensions
             if(DateNumber > 0)
             {
                 // For 20240305 the year is 2024, the remainder 305 gives month 3 and day 5.
-                Year = (Int32)(DateNumber / 10000.0);
+                Year = DateNumber / 10000;
                 var DateTemp = DateNumber - (Year * 10000);
-                Month = (Int32)(DateTemp / 100.0);
+                Month = DateTemp / 100;
                 Day = DateTemp - (Month * 100);
             }
             Ret = new System.DateTime(Year, Month, Day);
@@ -42,7 +42,7 @@ namespace PaymentsSystem.Utils.Extensions
             Int32 Month = 0;
             Int32 Day = 0;
             
-            Month = (Int32)(MMyyNumber / 100.0);
+            Month = MMyyNumber / 100;
             var DateTemp = MMyyNumber - (Month * 100);
             // Two-digit years are always taken as 20yy, and the day is always the first of the
             // month.

@@ -18,7 +18,7 @@ namespace PaymentsSystem.Utils.Extensions
             Int32 Year = 0;
             Int32 Month = 0;
             Int32 Day = 0;
-            System.DateTime? Ret;
+            System.DateTime Ret;
             // Zero or a negative number leaves year, month and day at 0, which the DateTime
             // constructor rejects with an exception rather than returning a default.
             if(DateNumber > 0)
@@ -30,7 +30,7 @@ namespace PaymentsSystem.Utils.Extensions
                 Day = DateTemp - (Month * 100);
             }
             Ret = new System.DateTime(Year, Month, Day);
-            return Ret.ValueOrDefault();
+            return Ret;
         }
         
         public static System.DateTime? FromMMyyNumber(this Int16 MMyyNumber)
